@@ -388,7 +388,7 @@ namespace ITServer
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     } // endclass __itIncidentPersist_EventProvider
@@ -716,73 +716,9 @@ namespace ITServer
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     } // endclass __itRegistrationPersist_EventProvider
     
-    /// <summary>
-    /// Daily-log version of the forwarding sink. Its SaveCompleted takes two objects instead of
-    /// object, string and object, matching its own delegate type.
-    /// </summary>
-    [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    public  sealed class __itDailyLogPersist_SinkHelper: __itDailyLogPersist
-    {
-        public __itDailyLogPersist_DeleteCompletedEventHandler m_DeleteCompletedDelegate;
-        public __itDailyLogPersist_DeleteFailedEventHandler m_DeleteFailedDelegate;
-        public __itDailyLogPersist_SaveCompletedEventHandler m_SaveCompletedDelegate;
-        public __itDailyLogPersist_SaveFailedEventHandler m_SaveFailedDelegate;
-
-        public int m_dwCookie;
-
-        public void DeleteCompleted()
-        {
-            if (m_DeleteCompletedDelegate != null)
-            {
-                m_DeleteCompletedDelegate();
-                return;
-            }
-        }
-        public void DeleteFailed(object a)
-        {
-            if (m_DeleteFailedDelegate != null)
-            {
-                m_DeleteFailedDelegate(a);
-                return;
-            }
-        }
-        /// <summary>
-        /// Forwards both values unchanged, in order, to the save-completed handler.
-        /// </summary>
-        public void SaveCompleted(object a, object b)
-        {
-            if (m_SaveCompletedDelegate != null)
-            {
-                m_SaveCompletedDelegate(a, b);
-                return;
-            }
-        }
-        public void SaveFailed(object a)
-        {
-            if (m_SaveFailedDelegate != null)
-            {
-                m_SaveFailedDelegate(a);
-                return;
-            }
-        }
-        
-        /// <summary>
-        /// Starts with cookie 0 and no handlers, like the other two sinks, until a provider advises
-        /// it and sets one delegate.
-        /// </summary>
-        internal __itDailyLogPersist_SinkHelper()
-        {
-            m_dwCookie = 0;
-            m_DeleteCompletedDelegate = null;
-            m_DeleteFailedDelegate = null;
-            m_SaveCompletedDelegate = null;
-            m_SaveFailedDelegate = null;
-        }
-    } // endclass __itDailyLogPersist_SinkHelper
 }

@@ -941,7 +941,7 @@ namespace ITServer
 
         public void Dispose()
         {
-            this.Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             // SuppressFinalize stops the runtime from calling this object's finalizer later.
             global::System.GC.SuppressFinalize((object) this);
         }
@@ -1475,7 +1475,7 @@ namespace ITServer
 
         public void Dispose()
         {
-            this.Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             // Prevents the runtime from finalizing this instance after Dispose has run.
             global::System.GC.SuppressFinalize((object) this);
         }

@@ -302,7 +302,7 @@ namespace ITServer
         {
             // Runs the class's Finalize step at once; SuppressFinalize then stops the garbage
             // collector from calling it again.
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
         #endregion

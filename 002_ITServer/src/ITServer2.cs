@@ -335,7 +335,7 @@ namespace ITServer
 		{
 			// Calls the class's Finalize step directly; SuppressFinalize then keeps the garbage
 			// collector from calling it a second time.
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			System.GC.SuppressFinalize(this);
 		}
 		#endregion

@@ -6,7 +6,6 @@ namespace ITServer {
     /// <summary>
     /// _ConnectionFactory Interface
     /// </summary>
-    [System.Runtime.InteropServices.LCIDConversionAttribute(0)]
     [System.Runtime.InteropServices.GuidAttribute("5534CA54-04F5-4C90-B30C-3FCAEFEB03DC")]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)4240))]
@@ -504,7 +503,7 @@ namespace ITServer {
         /// calling it again for this object.
         /// </summary>
         public void Dispose() {
-            this.Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }
@@ -552,7 +551,6 @@ namespace ITServer {
     /// <summary>
     /// _ConnectivityCheck Interface
     /// </summary>
-    [System.Runtime.InteropServices.LCIDConversionAttribute(0)]
     [System.Runtime.InteropServices.GuidAttribute("A85A4B11-A9F4-4681-81E3-8DEE058E7C4C")]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)4240))]
@@ -610,7 +608,6 @@ namespace ITServer {
     /// <summary>
     /// _ConnectivityCheckImpl Interface
     /// </summary>
-    [System.Runtime.InteropServices.LCIDConversionAttribute(0)]
     [System.Runtime.InteropServices.GuidAttribute("D0AEEA6E-B020-4476-8955-E5AC7208E5C3")]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)4240))]
@@ -687,12 +684,24 @@ namespace ITServer {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)]
         public virtual extern string Download([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string sFilePath);
+        /* events */
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_DownloadComplete(__FileDownloader_DownloadCompleteEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DownloadComplete(__FileDownloader_DownloadCompleteEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_DownloadProgress(__FileDownloader_DownloadProgressEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DownloadProgress(__FileDownloader_DownloadProgressEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_DownloadStarted(__FileDownloader_DownloadStartedEventHandler handler);
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DownloadStarted(__FileDownloader_DownloadStartedEventHandler handler);
     }
     
     /// <summary>
     /// _FileUploader Interface
     /// </summary>
-    [System.Runtime.InteropServices.LCIDConversionAttribute(0)]
     [System.Runtime.InteropServices.GuidAttribute("17DB98A7-4B68-4BE5-8111-AD98E80525E6")]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)4240))]
@@ -738,12 +747,15 @@ namespace ITServer {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
         public virtual extern Scripting.Dictionary Execute([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string sMethodName, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] Scripting.Dictionary @params);
+        /* events */
+        public virtual extern event __FileUploader_UploadStartedEventHandler UploadStarted;
+        public virtual extern event __FileUploader_UploadProgressEventHandler UploadProgress;
+        public virtual extern event __FileUploader_UploadCompleteEventHandler UploadComplete;
     }
     
     /// <summary>
     /// _GraphicsImpl Interface
     /// </summary>
-    [System.Runtime.InteropServices.LCIDConversionAttribute(0)]
     [System.Runtime.InteropServices.GuidAttribute("38E67920-3E4C-4256-8FA8-62D104224268")]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)4240))]
@@ -839,7 +851,6 @@ namespace ITServer {
     /// <summary>
     /// _IConnectionProgressHandler Interface
     /// </summary>
-    [System.Runtime.InteropServices.LCIDConversionAttribute(0)]
     [System.Runtime.InteropServices.GuidAttribute("40D50B72-FAF7-40FB-865B-AE2903D16C99")]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)4240))]
@@ -911,7 +922,6 @@ namespace ITServer {
     /// <summary>
     /// _IUploadHandler Interface
     /// </summary>
-    [System.Runtime.InteropServices.LCIDConversionAttribute(0)]
     [System.Runtime.InteropServices.GuidAttribute("28173E50-6050-452D-9252-A267209C7E31")]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)4240))]
@@ -946,7 +956,6 @@ namespace ITServer {
     /// <summary>
     /// _Licensing Interface
     /// </summary>
-    [System.Runtime.InteropServices.LCIDConversionAttribute(0)]
     [System.Runtime.InteropServices.GuidAttribute("D0E4DFFB-B4BD-4963-9176-EA239660F3AA")]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)4240))]
@@ -1092,7 +1101,6 @@ namespace ITServer {
     /// <summary>
     /// _MessagePacker Interface
     /// </summary>
-    [System.Runtime.InteropServices.LCIDConversionAttribute(0)]
     [System.Runtime.InteropServices.GuidAttribute("3CF464CB-B66B-4781-9DCA-5383C600DA3D")]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)4240))]
@@ -1166,7 +1174,6 @@ namespace ITServer {
     /// <summary>
     /// _MimeTypesImpl Interface
     /// </summary>
-    [System.Runtime.InteropServices.LCIDConversionAttribute(0)]
     [System.Runtime.InteropServices.GuidAttribute("CD0A4549-0332-4EF5-B756-7FF3883D319C")]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)4240))]

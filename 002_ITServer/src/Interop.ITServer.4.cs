@@ -41,6 +41,23 @@ namespace ITServer
         /// </summary>
         [DispId(0x60020002), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Save([In, Out, MarshalAs(UnmanagedType.Interface)] ref MSXML2.IXMLDOMDocument3 oDoc, [In, MarshalAs(UnmanagedType.BStr)] string sAuditDesc);
+        /* events */
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DeleteCompleted(__itK9Persist_DeleteCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DeleteCompleted(__itK9Persist_DeleteCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DeleteFailed(__itK9Persist_DeleteFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DeleteFailed(__itK9Persist_DeleteFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SaveCompleted(__itK9Persist_SaveCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SaveCompleted(__itK9Persist_SaveCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SaveFailed(__itK9Persist_SaveFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SaveFailed(__itK9Persist_SaveFailedEventHandler handler);
     }
 
     /// <summary>
@@ -56,6 +73,23 @@ namespace ITServer
         public virtual extern void Delete([In] int lContactNo, [In, MarshalAs(UnmanagedType.BStr)] string sAuditDesc);
         [DispId(0x60020002), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Save([In, Out, MarshalAs(UnmanagedType.Interface)] ref MSXML2.IXMLDOMDocument3 oDoc, [In, MarshalAs(UnmanagedType.BStr)] string sAuditDesc);
+        /* events */
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SaveCompleted(__itFieldContactPersist_SaveCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SaveCompleted(__itFieldContactPersist_SaveCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SaveFailed(__itFieldContactPersist_SaveFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SaveFailed(__itFieldContactPersist_SaveFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DeleteCompleted(__itFieldContactPersist_DeleteCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DeleteCompleted(__itFieldContactPersist_DeleteCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DeleteFailed(__itFieldContactPersist_DeleteFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DeleteFailed(__itFieldContactPersist_DeleteFailedEventHandler handler);
     }
 
     /// <summary>
@@ -77,6 +111,11 @@ namespace ITServer
         public virtual extern void Delete([In] int lIncidentNo, [In, MarshalAs(UnmanagedType.BStr)] string sAuditDesc);
         [DispId(0x6002000B), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Save([In, Out, MarshalAs(UnmanagedType.Interface)] ref MSXML2.IXMLDOMDocument3 oDoc, [In, MarshalAs(UnmanagedType.BStr)] string sAuditDesc);
+        /* events */
+        public virtual extern event __itIncidentPersist_DeleteCompletedEventHandler DeleteCompleted;
+        public virtual extern event __itIncidentPersist_DeleteFailedEventHandler DeleteFailed;
+        public virtual extern event __itIncidentPersist_SaveCompletedEventHandler SaveCompleted;
+        public virtual extern event __itIncidentPersist_SaveFailedEventHandler SaveFailed;
     }
 
     /// <summary>
@@ -116,6 +155,35 @@ namespace ITServer
         /// </summary>
         [DispId(0x60020009), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Merge([In] int lTargetNo, [In] int lOtherNo, [In] bool bIsAdult);
+        /* events */
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DeleteCompleted(__itMIPersonPersist_DeleteCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DeleteCompleted(__itMIPersonPersist_DeleteCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DeleteFailed(__itMIPersonPersist_DeleteFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DeleteFailed(__itMIPersonPersist_DeleteFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_MergeCompleted(__itMIPersonPersist_MergeCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_MergeCompleted(__itMIPersonPersist_MergeCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_MergeFailed(__itMIPersonPersist_MergeFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_MergeFailed(__itMIPersonPersist_MergeFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_MergeTaskCompleted(__itMIPersonPersist_MergeTaskCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_MergeTaskCompleted(__itMIPersonPersist_MergeTaskCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SaveCompleted(__itMIPersonPersist_SaveCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SaveCompleted(__itMIPersonPersist_SaveCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SaveFailed(__itMIPersonPersist_SaveFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SaveFailed(__itMIPersonPersist_SaveFailedEventHandler handler);
     }
 
     /// <summary>
@@ -144,6 +212,14 @@ namespace ITServer
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020006)]
         public virtual extern void Merge([In] int lTargetNo, [In] int lOtherNo);
+        /* events */
+        public virtual extern event __itMIBusinessPersist_DeleteCompletedEventHandler DeleteCompleted;
+        public virtual extern event __itMIBusinessPersist_DeleteFailedEventHandler DeleteFailed;
+        public virtual extern event __itMIBusinessPersist_MergeCompletedEventHandler MergeCompleted;
+        public virtual extern event __itMIBusinessPersist_MergeFailedEventHandler MergeFailed;
+        public virtual extern event __itMIBusinessPersist_MergeTaskCompletedEventHandler MergeTaskCompleted;
+        public virtual extern event __itMIBusinessPersist_SaveCompletedEventHandler SaveCompleted;
+        public virtual extern event __itMIBusinessPersist_SaveFailedEventHandler SaveFailed;
     }
 
     /// <summary>
@@ -161,6 +237,23 @@ namespace ITServer
         public virtual extern void Delete([In] int lPropertyNo, [In, MarshalAs(UnmanagedType.BStr)] string sAuditDesc);
         [DispId(0x60020003), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Save([In, Out, MarshalAs(UnmanagedType.Interface)] ref MSXML2.IXMLDOMDocument3 oDoc, [In, MarshalAs(UnmanagedType.BStr)] string sAuditDesc);
+        /* events */
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SaveCompleted(__itMIPropertyPersist_SaveCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SaveCompleted(__itMIPropertyPersist_SaveCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DeleteCompleted(__itMIPropertyPersist_DeleteCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DeleteCompleted(__itMIPropertyPersist_DeleteCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SaveFailed(__itMIPropertyPersist_SaveFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SaveFailed(__itMIPropertyPersist_SaveFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DeleteFailed(__itMIPropertyPersist_DeleteFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DeleteFailed(__itMIPropertyPersist_DeleteFailedEventHandler handler);
     }
 
     /// <summary>
@@ -177,6 +270,23 @@ namespace ITServer
         public virtual extern void Delete([In] int lVehicleNo, [In, MarshalAs(UnmanagedType.BStr)] string sAuditDesc);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020003)]
         public virtual extern void Save([In, Out, MarshalAs(UnmanagedType.Interface)] ref MSXML2.IXMLDOMDocument3 oDoc, [In, MarshalAs(UnmanagedType.BStr)] string sAuditDesc);
+        /* events */
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DeleteCompleted(__itMIVehiclePersist_DeleteCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DeleteCompleted(__itMIVehiclePersist_DeleteCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DeleteFailed(__itMIVehiclePersist_DeleteFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DeleteFailed(__itMIVehiclePersist_DeleteFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SaveCompleted(__itMIVehiclePersist_SaveCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SaveCompleted(__itMIVehiclePersist_SaveCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SaveFailed(__itMIVehiclePersist_SaveFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SaveFailed(__itMIVehiclePersist_SaveFailedEventHandler handler);
     }
 
     /// <summary>
@@ -210,5 +320,22 @@ namespace ITServer
         /// </summary>
         [return: MarshalAs(UnmanagedType.Interface)][DispId(0x60020009), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern MSXML2.IXMLDOMDocument3 FetchUniqueDescriptions();
+        /* events */
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DeleteCompleted(__itMILocationPersist_DeleteCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DeleteCompleted(__itMILocationPersist_DeleteCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DeleteFailed(__itMILocationPersist_DeleteFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DeleteFailed(__itMILocationPersist_DeleteFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SaveCompleted(__itMILocationPersist_SaveCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SaveCompleted(__itMILocationPersist_SaveCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SaveFailed(__itMILocationPersist_SaveFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SaveFailed(__itMILocationPersist_SaveFailedEventHandler handler);
     }
 }

@@ -340,7 +340,7 @@ namespace ITServer
 		{
 			// Finalize runs the class's release step directly; SuppressFinalize then keeps the
 			// garbage collector from running it a second time.
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			System.GC.SuppressFinalize(this);
 		}
 

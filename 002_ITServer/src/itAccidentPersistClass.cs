@@ -58,5 +58,30 @@ namespace ITServer
         [DispId(0x6003000d)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UpdateUnitSequence([In] int lAcdtNo, [In] short nSeqNo);
+        /* events */
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_CarrierSaveCompleted(__itAccidentPersist_CarrierSaveCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_CarrierSaveCompleted(__itAccidentPersist_CarrierSaveCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_CarrierSaveFailed(__itAccidentPersist_CarrierSaveFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_CarrierSaveFailed(__itAccidentPersist_CarrierSaveFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DeleteCompleted(__itAccidentPersist_DeleteCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DeleteCompleted(__itAccidentPersist_DeleteCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DeleteFailed(__itAccidentPersist_DeleteFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DeleteFailed(__itAccidentPersist_DeleteFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SaveCompleted(__itAccidentPersist_SaveCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SaveCompleted(__itAccidentPersist_SaveCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SaveFailed(__itAccidentPersist_SaveFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SaveFailed(__itAccidentPersist_SaveFailedEventHandler handler);
     }
 }

@@ -33,5 +33,22 @@ namespace ITServer
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0x60030002)]
         public virtual extern void Save([In, Out, MarshalAs(UnmanagedType.Interface)] ref IXMLDOMDocument3 oDoc, [In, MarshalAs(UnmanagedType.BStr)] string sAuditDesc);
+        /* events */
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DeleteCompleted(__itAgencyPersist_DeleteCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DeleteCompleted(__itAgencyPersist_DeleteCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DeleteFailed(__itAgencyPersist_DeleteFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DeleteFailed(__itAgencyPersist_DeleteFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SaveCompleted(__itAgencyPersist_SaveCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SaveCompleted(__itAgencyPersist_SaveCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SaveFailed(__itAgencyPersist_SaveFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SaveFailed(__itAgencyPersist_SaveFailedEventHandler handler);
     }
 }

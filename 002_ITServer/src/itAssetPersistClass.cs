@@ -45,5 +45,30 @@ namespace ITServer
         [DispId(0x60030007)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SaveVendors([In, Out, MarshalAs(UnmanagedType.Interface)] ref IXMLDOMDocument3 oDoc);
+        /* events */
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SaveCompleted(__itAssetPersist_SaveCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SaveCompleted(__itAssetPersist_SaveCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SaveFailed(__itAssetPersist_SaveFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SaveFailed(__itAssetPersist_SaveFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DeleteCompleted(__itAssetPersist_DeleteCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DeleteCompleted(__itAssetPersist_DeleteCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DeleteFailed(__itAssetPersist_DeleteFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DeleteFailed(__itAssetPersist_DeleteFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_VendorSaveCompleted(__itAssetPersist_VendorSaveCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_VendorSaveCompleted(__itAssetPersist_VendorSaveCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_VendorSaveFailed(__itAssetPersist_VendorSaveFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_VendorSaveFailed(__itAssetPersist_VendorSaveFailedEventHandler handler);
     }
 }

@@ -33,5 +33,22 @@ namespace ITServer
         [DispId(0x60030002)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Save([In, Out, MarshalAs(UnmanagedType.Interface)] ref IXMLDOMDocument3 oDoc, [In, MarshalAs(UnmanagedType.BStr)] string sAuditDesc);
+        /* events */
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DeleteCompleted(__itAttachmentFolderPersist_DeleteCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DeleteCompleted(__itAttachmentFolderPersist_DeleteCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DeleteFailed(__itAttachmentFolderPersist_DeleteFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DeleteFailed(__itAttachmentFolderPersist_DeleteFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SaveCompleted(__itAttachmentFolderPersist_SaveCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SaveCompleted(__itAttachmentFolderPersist_SaveCompletedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SaveFailed(__itAttachmentFolderPersist_SaveFailedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SaveFailed(__itAttachmentFolderPersist_SaveFailedEventHandler handler);
     }
 }
