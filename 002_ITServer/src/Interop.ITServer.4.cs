@@ -41,7 +41,6 @@ namespace ITServer
         /// </summary>
         [DispId(0x60020002), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Save([In, Out, MarshalAs(UnmanagedType.Interface)] ref MSXML2.IXMLDOMDocument3 oDoc, [In, MarshalAs(UnmanagedType.BStr)] string sAuditDesc);
-        /* events */
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void add_DeleteCompleted(__itK9Persist_DeleteCompletedEventHandler handler);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -73,7 +72,6 @@ namespace ITServer
         public virtual extern void Delete([In] int lContactNo, [In, MarshalAs(UnmanagedType.BStr)] string sAuditDesc);
         [DispId(0x60020002), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Save([In, Out, MarshalAs(UnmanagedType.Interface)] ref MSXML2.IXMLDOMDocument3 oDoc, [In, MarshalAs(UnmanagedType.BStr)] string sAuditDesc);
-        /* events */
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void add_SaveCompleted(__itFieldContactPersist_SaveCompletedEventHandler handler);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -111,7 +109,6 @@ namespace ITServer
         public virtual extern void Delete([In] int lIncidentNo, [In, MarshalAs(UnmanagedType.BStr)] string sAuditDesc);
         [DispId(0x6002000B), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Save([In, Out, MarshalAs(UnmanagedType.Interface)] ref MSXML2.IXMLDOMDocument3 oDoc, [In, MarshalAs(UnmanagedType.BStr)] string sAuditDesc);
-        /* events */
         public virtual extern event __itIncidentPersist_DeleteCompletedEventHandler DeleteCompleted;
         public virtual extern event __itIncidentPersist_DeleteFailedEventHandler DeleteFailed;
         public virtual extern event __itIncidentPersist_SaveCompletedEventHandler SaveCompleted;
@@ -155,7 +152,6 @@ namespace ITServer
         /// </summary>
         [DispId(0x60020009), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Merge([In] int lTargetNo, [In] int lOtherNo, [In] bool bIsAdult);
-        /* events */
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void add_DeleteCompleted(__itMIPersonPersist_DeleteCompletedEventHandler handler);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -212,7 +208,6 @@ namespace ITServer
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020006)]
         public virtual extern void Merge([In] int lTargetNo, [In] int lOtherNo);
-        /* events */
         public virtual extern event __itMIBusinessPersist_DeleteCompletedEventHandler DeleteCompleted;
         public virtual extern event __itMIBusinessPersist_DeleteFailedEventHandler DeleteFailed;
         public virtual extern event __itMIBusinessPersist_MergeCompletedEventHandler MergeCompleted;
@@ -237,7 +232,6 @@ namespace ITServer
         public virtual extern void Delete([In] int lPropertyNo, [In, MarshalAs(UnmanagedType.BStr)] string sAuditDesc);
         [DispId(0x60020003), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Save([In, Out, MarshalAs(UnmanagedType.Interface)] ref MSXML2.IXMLDOMDocument3 oDoc, [In, MarshalAs(UnmanagedType.BStr)] string sAuditDesc);
-        /* events */
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void add_SaveCompleted(__itMIPropertyPersist_SaveCompletedEventHandler handler);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -270,7 +264,6 @@ namespace ITServer
         public virtual extern void Delete([In] int lVehicleNo, [In, MarshalAs(UnmanagedType.BStr)] string sAuditDesc);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020003)]
         public virtual extern void Save([In, Out, MarshalAs(UnmanagedType.Interface)] ref MSXML2.IXMLDOMDocument3 oDoc, [In, MarshalAs(UnmanagedType.BStr)] string sAuditDesc);
-        /* events */
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void add_DeleteCompleted(__itMIVehiclePersist_DeleteCompletedEventHandler handler);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -320,7 +313,6 @@ namespace ITServer
         /// </summary>
         [return: MarshalAs(UnmanagedType.Interface)][DispId(0x60020009), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern MSXML2.IXMLDOMDocument3 FetchUniqueDescriptions();
-        /* events */
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void add_DeleteCompleted(__itMILocationPersist_DeleteCompletedEventHandler handler);
         [MethodImpl(MethodImplOptions.InternalCall)]

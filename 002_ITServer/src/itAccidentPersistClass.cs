@@ -58,7 +58,6 @@ namespace ITServer
         [DispId(0x6003000d)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UpdateUnitSequence([In] int lAcdtNo, [In] short nSeqNo);
-        /* events */
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void add_CarrierSaveCompleted(__itAccidentPersist_CarrierSaveCompletedEventHandler handler);
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -33,7 +33,6 @@ namespace ITServer
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0x60030002)]
         public virtual extern void Save([In, Out, MarshalAs(UnmanagedType.Interface)] ref IXMLDOMDocument3 oDoc, [In, MarshalAs(UnmanagedType.BStr)] string sAuditDesc);
-        /* events */
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void add_DeleteCompleted(__itAgencyPersist_DeleteCompletedEventHandler handler);
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -45,7 +45,6 @@ namespace ITServer
         [DispId(0x60030007)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SaveVendors([In, Out, MarshalAs(UnmanagedType.Interface)] ref IXMLDOMDocument3 oDoc);
-        /* events */
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void add_SaveCompleted(__itAssetPersist_SaveCompletedEventHandler handler);
         [MethodImpl(MethodImplOptions.InternalCall)]

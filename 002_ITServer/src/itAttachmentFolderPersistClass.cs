@@ -33,7 +33,6 @@ namespace ITServer
         [DispId(0x60030002)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Save([In, Out, MarshalAs(UnmanagedType.Interface)] ref IXMLDOMDocument3 oDoc, [In, MarshalAs(UnmanagedType.BStr)] string sAuditDesc);
-        /* events */
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void add_DeleteCompleted(__itAttachmentFolderPersist_DeleteCompletedEventHandler handler);
         [MethodImpl(MethodImplOptions.InternalCall)]

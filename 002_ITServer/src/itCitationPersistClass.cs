@@ -49,7 +49,6 @@ namespace ITServer
         [DispId(0x60030007)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UpdateNoticePrinted([In, MarshalAs(UnmanagedType.Struct)] object vKey);
-        /* events */
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void add_DeleteCompleted(__itCitationPersist_DeleteCompletedEventHandler handler);
         [MethodImpl(MethodImplOptions.InternalCall)]
