@@ -382,6 +382,30 @@ namespace ITServer
         {
             m_ConnectionPointContainer = (IConnectionPointContainer) ConnectionPointContainer;
         }
+
+        /// <summary>
+        /// The release step that Dispose runs: each helper is unadvised, so the source stops
+        /// calling its handler, and the connection point is released. No exception may leave
+        /// a finalizer.
+        /// </summary>
+        ~__itIncidentPersist_EventProvider()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (m_ConnectionPoint == null) return;
+                    foreach (__itIncidentPersist_SinkHelper sinkHelper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+                catch (System.Exception)
+                {
+                }
+            }
+        }
+
         /// <summary>
         /// Calls Finalize explicitly and then suppresses the garbage collector's own finalizer call
         /// for this object, so the same cleanup does not run a second time.
@@ -710,6 +734,30 @@ namespace ITServer
         {
             m_ConnectionPointContainer = (IConnectionPointContainer) ConnectionPointContainer;
         }
+
+        /// <summary>
+        /// The release step that Dispose runs: each helper is unadvised, so the source stops
+        /// calling its handler, and the connection point is released. No exception may leave
+        /// a finalizer.
+        /// </summary>
+        ~__itRegistrationPersist_EventProvider()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (m_ConnectionPoint == null) return;
+                    foreach (__itRegistrationPersist_SinkHelper sinkHelper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+                catch (System.Exception)
+                {
+                }
+            }
+        }
+
         /// <summary>
         /// Same explicit Finalize followed by SuppressFinalize as the incident provider, so cleanup
         /// runs once.

@@ -374,6 +374,29 @@ namespace ITServer
 		}
 
 		/// <summary>
+		/// The release step that Dispose runs: each helper is unadvised, so the source stops
+		/// calling its handler, and the connection point is released. No exception may leave
+		/// a finalizer.
+		/// </summary>
+		~__itAccidentPersist_EventProvider()
+		{
+			lock (this)
+			{
+				try
+				{
+					if (m_ConnectionPoint == null) return;
+					foreach (__itAccidentPersist_SinkHelper sinkHelper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+				catch (System.Exception)
+				{
+				}
+			}
+		}
+
+		/// <summary>
 		/// Runs the teardown in Finalize directly, then tells the collector not to run the
 		/// finalizer a second time.
 		/// </summary>
@@ -822,6 +845,29 @@ namespace ITServer
 			m_ConnectionPointContainer.FindConnectionPoint(ref tmpGUID, out ConnectionPoint);
 			m_ConnectionPoint = (IConnectionPoint)ConnectionPoint;
 			m_aEventSinkHelpers = new ArrayList();
+		}
+
+		/// <summary>
+		/// The release step that Dispose runs: each helper is unadvised, so the source stops
+		/// calling its handler, and the connection point is released. No exception may leave
+		/// a finalizer.
+		/// </summary>
+		~__itAssetPersist_EventProvider()
+		{
+			lock (this)
+			{
+				try
+				{
+					if (m_ConnectionPoint == null) return;
+					foreach (__itAssetPersist_SinkHelper sinkHelper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+				catch (System.Exception)
+				{
+				}
+			}
 		}
 
 		/// <summary>

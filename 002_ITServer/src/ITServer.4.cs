@@ -418,6 +418,29 @@ namespace ITServer
         }
 
         /// <summary>
+        /// The release step that Dispose runs: each helper is unadvised, so the source stops
+        /// calling its handler, and the connection point is released. No exception may leave
+        /// a finalizer.
+        /// </summary>
+        ~__itDispMonitorPool_EventProvider()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (m_ConnectionPoint == null) return;
+                    foreach (__itDispMonitorPool_SinkHelper sinkHelper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+                catch (System.Exception)
+                {
+                }
+            }
+        }
+
+        /// <summary>
         /// Runs the class's Finalize cleanup directly, then GC.SuppressFinalize stops the garbage
         /// collector from running the finalizer again for this object.
         /// </summary>
@@ -783,6 +806,29 @@ namespace ITServer
         public __itUserTaskPersist_EventProvider(object connectionPointContainer)
         {
             m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)connectionPointContainer;
+        }
+
+        /// <summary>
+        /// The release step that Dispose runs: each helper is unadvised, so the source stops
+        /// calling its handler, and the connection point is released. No exception may leave
+        /// a finalizer.
+        /// </summary>
+        ~__itUserTaskPersist_EventProvider()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (m_ConnectionPoint == null) return;
+                    foreach (__itUserTaskPersist_SinkHelper sinkHelper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+                catch (System.Exception)
+                {
+                }
+            }
         }
 
         /// <summary>

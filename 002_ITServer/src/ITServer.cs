@@ -939,6 +939,29 @@ namespace ITServer
             this.m_ConnectionPointContainer = (global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) pUnk;
         }
 
+        /// <summary>
+        /// The release step that Dispose runs: each helper is unadvised, so the source stops
+        /// calling its handler, and the connection point is released. No exception may leave
+        /// a finalizer.
+        /// </summary>
+        ~__itMIPersonPersist_EventProvider()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (m_ConnectionPoint == null) return;
+                    foreach (__itMIPersonPersist_SinkHelper sinkHelper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+                catch (System.Exception)
+                {
+                }
+            }
+        }
+
         public void Dispose()
         {
             typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
@@ -1471,6 +1494,29 @@ namespace ITServer
         public __itRestraintPersist_EventProvider(object pUnk)
         {
             this.m_ConnectionPointContainer = (global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) pUnk;
+        }
+
+        /// <summary>
+        /// The release step that Dispose runs: each helper is unadvised, so the source stops
+        /// calling its handler, and the connection point is released. No exception may leave
+        /// a finalizer.
+        /// </summary>
+        ~__itRestraintPersist_EventProvider()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (m_ConnectionPoint == null) return;
+                    foreach (__itRestraintPersist_SinkHelper sinkHelper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+                catch (System.Exception)
+                {
+                }
+            }
         }
 
         public void Dispose()

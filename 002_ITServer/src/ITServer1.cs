@@ -297,6 +297,29 @@ namespace ITServer
 
         #region IDisposable Members
 
+        /// <summary>
+        /// The release step that Dispose runs: each helper is unadvised, so the source stops
+        /// calling its handler, and the connection point is released. No exception may leave
+        /// a finalizer.
+        /// </summary>
+        ~__itCitationPersist_EventProvider()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (m_ConnectionPoint == null) return;
+                    foreach (__itCitationPersist_SinkHelper sinkHelper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+                catch (System.Exception)
+                {
+                }
+            }
+        }
+
         /// <summary>Releases the COM object.</summary>
         public void Dispose()
         {

@@ -440,6 +440,29 @@ namespace ITServer
 		}
 
 		/// <summary>
+		/// The release step that Dispose runs: each helper is unadvised, so the source stops
+		/// calling its handler, and the connection point is released. No exception may leave
+		/// a finalizer.
+		/// </summary>
+		~__itWarrantPersist_EventProvider()
+		{
+			lock (this)
+			{
+				try
+				{
+					if (m_ConnectionPoint == null) return;
+					foreach (__itWarrantPersist_SinkHelper sinkHelper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+				catch (System.Exception)
+				{
+				}
+			}
+		}
+
+		/// <summary>
 		/// C# cannot call Finalize directly, so it is invoked through reflection. SuppressFinalize
 		/// then keeps the runtime from running it again.
 		/// </summary>
@@ -1168,6 +1191,29 @@ namespace ITServer
 		public __itMIBusinessPersist_EventProvider(object connectionPointContainer)
 		{
 			this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)connectionPointContainer;
+		}
+
+		/// <summary>
+		/// The release step that Dispose runs: each helper is unadvised, so the source stops
+		/// calling its handler, and the connection point is released. No exception may leave
+		/// a finalizer.
+		/// </summary>
+		~__itMIBusinessPersist_EventProvider()
+		{
+			lock (this)
+			{
+				try
+				{
+					if (m_ConnectionPoint == null) return;
+					foreach (__itMIBusinessPersist_SinkHelper sinkHelper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+				catch (System.Exception)
+				{
+				}
+			}
 		}
 
 		/// <summary>

@@ -405,6 +405,29 @@ namespace ITServer
 		#region Clean up
 
         /// <summary>
+        /// The release step that Dispose runs: each helper is unadvised, so the source stops
+        /// calling its handler, and the connection point is released. No exception may leave
+        /// a finalizer.
+        /// </summary>
+        ~__itDispMonitorCallType_EventProvider()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (m_ConnectionPoint == null) return;
+                    foreach (__itDispMonitorCallType_SinkHelper sinkHelper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+                catch (System.Exception)
+                {
+                }
+            }
+        }
+
+        /// <summary>
         /// Runs Finalize through reflection. MethodInfo.Invoke dispatches virtually, so the
         /// most-derived Finalize of this instance runs. SuppressFinalize then keeps the garbage
         /// collector from calling the finalizer again later.
@@ -698,6 +721,29 @@ namespace ITServer
 		}
 		#endregion
 		#region Clean up
+
+        /// <summary>
+        /// The release step that Dispose runs: each helper is unadvised, so the source stops
+        /// calling its handler, and the connection point is released. No exception may leave
+        /// a finalizer.
+        /// </summary>
+        ~__itMIVehiclePersist_EventProvider()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (m_ConnectionPoint == null) return;
+                    foreach (__itMIVehiclePersist_SinkHelper sinkHelper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+                catch (System.Exception)
+                {
+                }
+            }
+        }
 
         /// <summary>
         /// Invokes this instance's Finalize via reflection and then suppresses the later finalizer
@@ -1085,6 +1131,29 @@ namespace ITServer
 		}
 		#endregion
 		#region Clean up
+
+        /// <summary>
+        /// The release step that Dispose runs: each helper is unadvised, so the source stops
+        /// calling its handler, and the connection point is released. No exception may leave
+        /// a finalizer.
+        /// </summary>
+        ~__itMIPropertyPersist_EventProvider()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (m_ConnectionPoint == null) return;
+                    foreach (__itMIPropertyPersist_SinkHelper sinkHelper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+                catch (System.Exception)
+                {
+                }
+            }
+        }
 
         /// <summary>
         /// Runs this instance's Finalize through reflection, then suppresses finalization.

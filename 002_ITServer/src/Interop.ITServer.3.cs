@@ -499,6 +499,24 @@ namespace ITServer {
         }
         
         /// <summary>
+        /// The release step that Dispose runs: each helper is unadvised, so the source stops
+        /// calling its handler, and the connection point is released. No exception may leave
+        /// a finalizer.
+        /// </summary>
+        ~__itAgencyPersist_EventProvider() {
+            lock (this) {
+                try {
+                    if (m_ConnectionPoint == null) return;
+                    foreach (__itAgencyPersist_SinkHelper sinkHelper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                } catch (System.Exception) {
+                }
+            }
+        }
+
+        /// <summary>
         /// Runs Finalize directly, and then GC.SuppressFinalize keeps the garbage collector from
         /// calling it again for this object.
         /// </summary>

@@ -331,6 +331,24 @@ namespace ITServer {
         }
         
         /// <summary>
+        /// The release step that Dispose runs: each helper is unadvised, so the source stops
+        /// calling its handler, and the connection point is released. No exception may leave
+        /// a finalizer.
+        /// </summary>
+        ~__itPersonnelPersist_EventProvider() {
+            lock (this) {
+                try {
+                    if (m_ConnectionPoint == null) return;
+                    foreach (__itPersonnelPersist_SinkHelper sinkHelper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                } catch (System.Exception) {
+                }
+            }
+        }
+
+        /// <summary>
         /// Runs Finalize directly. GC.SuppressFinalize then keeps the runtime from calling it a
         /// second time for this object.
         /// </summary>
@@ -691,6 +709,24 @@ namespace ITServer {
         }
         
         /// <summary>
+        /// The release step that Dispose runs: each helper is unadvised, so the source stops
+        /// calling its handler, and the connection point is released. No exception may leave
+        /// a finalizer.
+        /// </summary>
+        ~__itUserDefaultsPersist_EventProvider() {
+            lock (this) {
+                try {
+                    if (m_ConnectionPoint == null) return;
+                    foreach (__itUserDefaultsPersist_SinkHelper sinkHelper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                } catch (System.Exception) {
+                }
+            }
+        }
+
+        /// <summary>
         /// Calls Finalize immediately, then suppresses the runtime's own call to it.
         /// </summary>
         public void Dispose() {
@@ -977,6 +1013,24 @@ namespace ITServer {
             m_ConnectionPointContainer = (IConnectionPointContainer)parentObject;
         }
         
+        /// <summary>
+        /// The release step that Dispose runs: each helper is unadvised, so the source stops
+        /// calling its handler, and the connection point is released. No exception may leave
+        /// a finalizer.
+        /// </summary>
+        ~__FileUploader_EventProvider() {
+            lock (this) {
+                try {
+                    if (m_ConnectionPoint == null) return;
+                    foreach (__FileUploader_SinkHelper sinkHelper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                } catch (System.Exception) {
+                }
+            }
+        }
+
         /// <summary>
         /// Runs Finalize now and stops the runtime from calling it again for this object.
         /// </summary>

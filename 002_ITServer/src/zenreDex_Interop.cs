@@ -432,12 +432,17 @@ namespace ITServer
         }
 
         /// <summary>
-        /// ReleaseComObject lowers the runtime callable wrapper's reference count. The helper list
-        /// is dropped without calling Unadvise on each helper.
+        /// Unadvises each helper, so the source stops calling its handler, then lowers the runtime
+        /// callable wrapper's reference count and drops the helper list.
         /// </summary>
         private void ReleaseConnectionPoint()
         {
-            if (m_ConnectionPoint != null) Marshal.ReleaseComObject(m_ConnectionPoint);
+            if (m_ConnectionPoint != null)
+            {
+                foreach (__FileDownloader_SinkHelper sinkHelper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+            }
             m_aEventSinkHelpers = null;
         }
 
@@ -697,12 +702,17 @@ namespace ITServer
         }
 
         /// <summary>
-        /// Decrements the wrapper's reference count and discards the list; remove_ then finds a
-        /// null list and returns without acting.
+        /// Unadvises each helper, decrements the wrapper's reference count and discards the list;
+        /// remove_ then finds a null list and returns without acting.
         /// </summary>
         private void ReleaseConnectionPoint()
         {
-            if (m_ConnectionPoint != null) Marshal.ReleaseComObject(m_ConnectionPoint);
+            if (m_ConnectionPoint != null)
+            {
+                foreach (__itDailyLogPersist_SinkHelper sinkHelper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+            }
             m_aEventSinkHelpers = null;
         }
 
@@ -984,12 +994,17 @@ namespace ITServer
         }
 
         /// <summary>
-        /// Releases the wrapper if present and clears the list, so later remove_ calls find nothing
-        /// to do.
+        /// Unadvises each helper, releases the wrapper if present and clears the list, so later
+        /// remove_ calls find nothing to do.
         /// </summary>
         private void ReleaseConnectionPoint()
         {
-            if (m_ConnectionPoint != null) Marshal.ReleaseComObject(m_ConnectionPoint);
+            if (m_ConnectionPoint != null)
+            {
+                foreach (__itMILocationPersist_SinkHelper sinkHelper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+            }
             m_aEventSinkHelpers = null;
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Linq.Expressions;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using ITServer;
@@ -36,6 +37,30 @@ namespace Tests.ITServer
 			Assert.Single (point.Sinks);
 			point.Raise<__itK9Persist> (sink => sink.SaveCompleted ("K9-13", 13));
 			Assert.Equal (2, calls.Count);
+		}
+
+		[Fact]
+		public void DisposeUnadvisesEverySink ()
+		{
+			foreach (Type events in Types.Where (t => t.IsDefined (typeof (ComEventInterfaceAttribute)))) {
+				ComEventInterfaceAttribute attribute = events.GetCustomAttribute<ComEventInterfaceAttribute> ();
+				ConnectionPointContainer server = new ConnectionPointContainer ();
+				IDisposable provider = (IDisposable)Activator.CreateInstance (attribute.EventProvider, server);
+				MethodInfo add = attribute.EventProvider.GetMethods ().First (method => method.Name.StartsWith ("add_"));
+				Type handler = add.GetParameters () [0].ParameterType;
+				ParameterExpression[] arguments = handler.GetMethod ("Invoke").GetParameters ().Select (parameter => Expression.Parameter (parameter.ParameterType)).ToArray ();
+				add.Invoke (provider, new object[] { Expression.Lambda (handler, Expression.Empty (), arguments).Compile () });
+				Assert.Single (server [attribute.SourceInterface.GUID].Sinks);
+
+				try {
+					provider.Dispose ();
+				} catch (ArgumentException) {
+					// The stand-in is no COM object, so ReleaseComObject refuses it after the Unadvise
+					// calls, and the finalizer would try again.
+					GC.SuppressFinalize (provider);
+				}
+				Assert.False (server [attribute.SourceInterface.GUID].Sinks.Any (), attribute.EventProvider.Name);
+			}
 		}
 
 		[Fact]

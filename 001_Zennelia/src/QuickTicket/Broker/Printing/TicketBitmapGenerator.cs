@@ -124,15 +124,15 @@ namespace Zennelia.QuickTicket.Broker.Printing
 
 			Bitmap bitmap = new Bitmap (iDotWidth, iDotHeight, PixelFormat.Format24bppRgb);
 
-			using (Graphics g = Graphics.FromImage (bitmap)) {
+			using (Graphics g = Graphics.FromImage (bitmap))
+			using (Font headerFont = new Font ("Arial", 40f, FontStyle.Bold, GraphicsUnit.Point))
+			using (Font detailFont = new Font ("Arial", 24f, FontStyle.Regular, GraphicsUnit.Point))
+			using (Font remarksFont = new Font ("Courier New", 24f, FontStyle.Regular, GraphicsUnit.Point))
+			using (Brush brush = new SolidBrush (Color.Black)) {
 				g.PageUnit = GraphicsUnit.Pixel;
 				// The whole canvas is painted white first, so only the drawn text and images count
 				// as dark pixels when a writer thresholds the bitmap.
-				g.FillRectangle (new SolidBrush (Color.White), 0, 0, bitmap.Width, bitmap.Height);
-				Font headerFont = new Font ("Arial", 40f, FontStyle.Bold, GraphicsUnit.Point);
-				Font detailFont = new Font ("Arial", 24f, FontStyle.Regular, GraphicsUnit.Point);
-				Font remarksFont = new Font ("Courier New", 24f, FontStyle.Regular, GraphicsUnit.Point);
-				Brush brush = new SolidBrush (Color.Black);
+				g.FillRectangle (Brushes.White, 0, 0, bitmap.Width, bitmap.Height);
 
 				Ticket ticket = ticketDAO.Load (ticketKey);
 				Vehicle vehicle;
