@@ -428,7 +428,14 @@ namespace ITServer
         /// </summary>
         ~__FileDownloader_EventProvider()
         {
-            ReleaseConnectionPoint();
+            try
+            {
+                ReleaseConnectionPoint();
+            }
+            catch (Exception)
+            {
+                // No exception may leave a finalizer, and Unadvise can fail once the source is gone.
+            }
         }
 
         /// <summary>
@@ -698,7 +705,14 @@ namespace ITServer
         /// </summary>
         ~__itDailyLogPersist_EventProvider()
         {
-            ReleaseConnectionPoint();
+            try
+            {
+                ReleaseConnectionPoint();
+            }
+            catch (Exception)
+            {
+                // No exception may leave a finalizer, and Unadvise can fail once the source is gone.
+            }
         }
 
         /// <summary>
@@ -990,7 +1004,14 @@ namespace ITServer
         /// </summary>
         ~__itMILocationPersist_EventProvider()
         {
-            ReleaseConnectionPoint();
+            try
+            {
+                ReleaseConnectionPoint();
+            }
+            catch (Exception)
+            {
+                // No exception may leave a finalizer, and Unadvise can fail once the source is gone.
+            }
         }
 
         /// <summary>
