@@ -46,8 +46,7 @@ namespace Zennelia.QuickTicket.Broker.Data
 			// Example: columns Id and Name, table Tickets and conditions A=1 and B=2 give "SELECT
 			// Id, Name FROM Tickets WHERE A=1 AND B=2"; with no conditions the string ends in two
 			// spaces.
-			string sql = String.Format ("SELECT {0} FROM {1} {2} {3}", columns, _table, (_whereConditions.Count > 0 ? "WHERE" : ""), conditions);
-			return sql;
+			return String.Format ("SELECT {0} FROM {1} {2} {3}", columns, _table, (_whereConditions.Count > 0 ? "WHERE" : ""), conditions);
 		}
 	}
 }

@@ -154,8 +154,7 @@ namespace Zennelia.QuickTicket.Broker.Printing
 					lineBasedTextRenderer.MoveDown (406.4f);
 				}
 
-				String ticketId = ticket.TicketId;
-				lineBasedTextRenderer.DrawText ("Ticket # " + ticketId, headerFont, brush);
+				lineBasedTextRenderer.DrawText ("Ticket # " + ticket.TicketId, headerFont, brush);
 				lineBasedTextRenderer.NextLine ();
 
 				lineBasedTextRenderer.MoveDown (40f);
